@@ -2,6 +2,7 @@ using AbLanguage;
 using AbLanguage.Interface;
 using AbLog;
 using AbLog.Commons.Interfaces;
+using MyKeyFinder.Helper;
 using MyKeyFinder.Model;
 using System;
 using System.IO;
@@ -19,6 +20,18 @@ namespace MyKeyFinder
         public static readonly Settings Settings = new Settings();
         public static readonly IAbLog Log = new FileLog(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyKeyFinder.log"));
         public static readonly ILanguage Language = new FileLanguage(Path.Combine(AppContext.BaseDirectory, "Translations.txt"));
+
+        #endregion
+
+        #region Methods
+
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            MainWindow = new MainWindow();
+            CommandHelper.ShowApplication.Execute(null);
+        }
 
         #endregion
     }
