@@ -46,7 +46,7 @@ namespace MyKeyFinder.Converters
         {
             throw new NotImplementedException();
         }
-    }
 
-    #endregion
+        #endregion
+    }
 }
